@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace ValbeRa.CommonControls.LoadFamilies;
+
+public partial class MultiSelectItemsControl : UserControl
+{
+    public MultiSelectItemsControl()
+    {
+        InitializeComponent();
+    }
+}
