@@ -1,6 +1,4 @@
-using ValbeRa.BimTreeCore.UI.ParametersSelection;
 using ValbeRa.Common.UI;
-using ValbeRa.ElementUtils;
 using ValbeRa.Wpf.Extensions.Base;
 using ValbeRa.Wpf.Preload;
 using System.ComponentModel;

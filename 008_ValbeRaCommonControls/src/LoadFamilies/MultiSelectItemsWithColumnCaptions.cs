@@ -6,7 +6,7 @@ namespace ValbeRa.CommonControls.LoadFamilies;
 
 public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
 {
-    private List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+    private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
 
     /// <summary>
     /// Captions raise no change notification, so set them before binding.
@@ -19,7 +19,7 @@ public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
     /// Only replacing the whole list notifies; adding to or removing from the current List does
     /// not.
     /// </summary>
-    public List<MultiSelectItemModel<T>> Items
+    public List<SelectItemModel<T>> Items
     {
         get { return _items; }
         set

@@ -1,7 +1,6 @@
 using System.Linq;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.UI;
 using ValbeRa.Utilities.AppDomainUtils;
 using ValbeRa.Revit.BuildingEnergy.Menu;

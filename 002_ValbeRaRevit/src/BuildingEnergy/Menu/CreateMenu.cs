@@ -3,7 +3,6 @@ namespace ValbeRa.Revit.BuildingEnergy.Menu
   using System;
   using System.Reflection;
 
-  using Autodesk.Revit.ApplicationServices;
   using Autodesk.Revit.UI;
 
   using ValbeRa.Revit.MenuBuilder;

@@ -10,7 +10,6 @@ using ValbeRa.Revit.BuildingEnergy.Core;
 using ValbeRa.Revit.BuildingEnergy.Properties;
 using ValbeRa.Revit.Extentions;
 using ValbeRa.Utilities.AppDomainUtils;
-using cApp = Autodesk.Revit.ApplicationServices;
 using cDB = Autodesk.Revit.DB;
 using cUI = Autodesk.Revit.UI;
 

@@ -3,12 +3,8 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using ValbeRa.Wpf.Styles;
-using ValbeRa.Wpf.Styles.Converters;
-using Autodesk.Revit.UI;
 using System.Windows.Controls;
 using ValbeRa.CommonControls.UI.ItemsSelection;
-using ValbeRa.Repository.Interfaces;
-using ValbeRa.Utilities;
 
 #nullable enable
 namespace ValbeRa.CommonControls.UI.ItemsSelection {

@@ -1,0 +1,17 @@
+namespace ValbeRa.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark,
+}
+
+public interface IThemeResources { }
+
+public class CommonTheme : IThemeResources { }
+
+public class LightTheme : IThemeResources { }
+
+public class DarkTheme : IThemeResources { }
+
+public class WpfStylesPreload { }

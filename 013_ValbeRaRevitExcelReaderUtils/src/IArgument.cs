@@ -1,0 +1,7 @@
+namespace ValbeRa.Revit.ExcelReader.Utils
+{
+    interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}
