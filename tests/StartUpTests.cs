@@ -55,6 +55,16 @@ public class StartUpTests : IDisposable
     }
 
     [Fact]
+    public void OnStartupJoinsATabThatAnotherAddInCreated()
+    {
+        var application = new UIControlledApplication();
+        application.CreateRibbonTab("ValbeRa");
+
+        Assert.Equal(Result.Succeeded, new StartUp().OnStartup(application));
+        Assert.Equal("Building Energy", application.GetRibbonPanels("ValbeRa").Single().Name);
+    }
+
+    [Fact]
     public void InternalMenusAddTheEnergyPeriodCommands()
     {
         Core.ShowInternalMenues = true;
