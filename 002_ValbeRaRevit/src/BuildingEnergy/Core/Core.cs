@@ -27,10 +27,10 @@ namespace ValbeRa.Revit.BuildingEnergy.Core
         {
             get
             {
-                string path = Path.Combine(Path.GetDirectoryName(typeof(CurrentPackage).Assembly.Location), ManifestFileName);
-                if (_package == null && File.Exists(path))
+                if (_package == null)
                 {
-                    _package = Ac.Products.Package.Load(path);
+                    string path = Path.Combine(Path.GetDirectoryName(typeof(CurrentPackage).Assembly.Location), ManifestFileName);
+                    _package = File.Exists(path) ? Ac.Products.Package.Load(path) : null;
                 }
                 return _package;
             }
