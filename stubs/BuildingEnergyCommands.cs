@@ -1,5 +1,5 @@
 // Stand-ins for the add-in's energy calculation, parameter and help commands, whose work is not in
-// this code; compiled into the add-in (002). Each shows a TaskDialog that names the command.
+// this code; compiled into the add-in (ValbeRa.Revit). Each shows a TaskDialog that names the command.
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
