@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using ValbeRa.Wpf.Styles;
-using System.Windows.Controls;
 using ValbeRa.CommonControls.UI.ItemsSelection;
 
 #nullable enable
