@@ -54,7 +54,7 @@ public class LibraryTests
         var console = new StringWriter();
         Console.SetOut(console);
         FailureProcessingResult Preprocess(params FailureMessageAccessor[] messages) =>
-            new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Load family", messages));
+            new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
 
         Assert.Equal(FailureProcessingResult.Continue, Preprocess());
         Assert.Equal(FailureProcessingResult.Continue,

@@ -149,21 +149,17 @@ namespace Autodesk.Revit.DB
         public FailureDefinitionId GetFailureDefinitionId() => _id;
     }
 
-    /// <summary>What Revit hands a failures preprocessor: the transaction's name and its failures.</summary>
+    /// <summary>What Revit hands a failures preprocessor: the transaction's failures.</summary>
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _messages;
 
-        public FailuresAccessor(string transactionName, params FailureMessageAccessor[] messages)
+        public FailuresAccessor(params FailureMessageAccessor[] messages)
         {
-            _transactionName = transactionName;
             _messages = messages;
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages;
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor message) =>
             message.AttemptedResolutions;

@@ -9,27 +9,20 @@ namespace ValbeRa.Revit.Extentions.Forms
         public FailureProcessingResult PreprocessFailures(
   FailuresAccessor failuresAccessor)
         {
-            List<FailureResolutionType> fra
-              = new List<FailureResolutionType>();
-            List<FailureMessageAccessor> fma
-              = new List<FailureMessageAccessor>();
-
             IList<FailureMessageAccessor> fmas
               = failuresAccessor.GetFailureMessages();
 
-            string tName = failuresAccessor.GetTransactionName();
-
-            foreach (FailureMessageAccessor fma2 in fmas)
+            foreach (FailureMessageAccessor fma in fmas)
             {
                 // The first message with three or more attempted resolution types cancels the
                 // change, and later messages are not examined.
-                if (failuresAccessor.GetAttemptedResolutionTypes(fma2).Count >= 3)
+                if (failuresAccessor.GetAttemptedResolutionTypes(fma).Count >= 3)
                 {
                     Autodesk.Revit.UI.TaskDialog.Show("Error",
                       "Cannot resolve failures - transaction will be rolled back.");
                     return FailureProcessingResult.ProceedWithRollBack;
                 }
-                else if (fma2.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
+                else if (fma.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
                 {
                     // A type creation failure rolls back without showing a dialog.
                     return FailureProcessingResult.ProceedWithRollBack;
