@@ -145,8 +145,8 @@ namespace ValbeRa.Revit.BuildingEnergy.Menu
             {
                 // This group is created and added only when ShowInternalMenues is true; otherwise
                 // none of the six energy commands are reachable from this menu.
-                Ac.AppApi.v3_0_2.Models.Menu.DocableMenuGroup mgCalculationzation = new Ac.AppApi.v3_0_2.Models.Menu.DocableMenuGroup();
-                mgCalculationzation.Definition.Text = Ac.Mui.Localization.GetString("labelEnergyCalculation", "Energy Calculation");
+                Ac.AppApi.v3_0_2.Models.Menu.DocableMenuGroup mgEnergyCalculation = new Ac.AppApi.v3_0_2.Models.Menu.DocableMenuGroup();
+                mgEnergyCalculation.Definition.Text = Ac.Mui.Localization.GetString("labelEnergyCalculation", "Energy Calculation");
                 // Each period (one month, twelve months, season) has a config item followed by its
                 // run item.
                 Ac.AppApi.v3_0_2.Models.Menu.DockableMenuItem miEnergyFor1MonthConfig =
@@ -197,15 +197,15 @@ namespace ValbeRa.Revit.BuildingEnergy.Menu
                         typeof(cEnergyForSeason).FullName
                         );
 
-                mgCalculationzation.MenuItems.Add(miEnergyFor1MonthConfig);
-                mgCalculationzation.MenuItems.Add(miEnergyFor1Month);
-                mgCalculationzation.MenuItems.Add(miEnergyFor12moConfig);
-                mgCalculationzation.MenuItems.Add(miEnergyFor12mo);
-                mgCalculationzation.MenuItems.Add(miEnergyForSeasonConfig);
-                mgCalculationzation.MenuItems.Add(miEnergyForSeason);
+                mgEnergyCalculation.MenuItems.Add(miEnergyFor1MonthConfig);
+                mgEnergyCalculation.MenuItems.Add(miEnergyFor1Month);
+                mgEnergyCalculation.MenuItems.Add(miEnergyFor12moConfig);
+                mgEnergyCalculation.MenuItems.Add(miEnergyFor12mo);
+                mgEnergyCalculation.MenuItems.Add(miEnergyForSeasonConfig);
+                mgEnergyCalculation.MenuItems.Add(miEnergyForSeason);
                 // Adding the group inside the condition keeps the group order the same whether or
                 // not it is shown; only its presence changes.
-                docMenu.MenuGroups.Add(mgCalculationzation);
+                docMenu.MenuGroups.Add(mgEnergyCalculation);
             }
             #endregion
 
